@@ -1,5 +1,3 @@
-using OpenIAB;
-
 public class IABBindingFactory
 {
 	public IABBindingFactory()

@@ -15,6 +15,7 @@ public enum IAPMarket
     MMCT = 6,
     CU = 7,
     OutBlaze = 8,
+    Samsung = 9,
 }
 public class VersionControl
 {
