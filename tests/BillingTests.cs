@@ -32,17 +32,16 @@ public class BillingTests
 
 
 	[Theory]
-	[InlineData( IAPMarket.GooglePlay, "com.prime31.GoogleIABPlugin.instance().init(\"key\")" )]
-	[InlineData( IAPMarket.Amazon, "com.prime31.AmazonIAPPlugin.instance().init()" )]
-	public void prime31StoresReachTheirPlugin( IAPMarket market, string init )
+	[InlineData( IAPMarket.GooglePlay, "com.prime31.GoogleIABPlugin.instance().", "init(\"key\")" )]
+	[InlineData( IAPMarket.Amazon, "com.prime31.AmazonIAPPlugin.instance().", "init()" )]
+	public void prime31StoresReachTheirPlugin( IAPMarket market, string plugin, string init )
 	{
 		AndroidJavaObject.calls.Clear();
 		var binding = buildFor( market );
 		binding.init( "id", "key" );
 		binding.startCheckBillingAvailableRequest();
 		binding.purchaseProduct( "sku" );
-		var plugin = init.Substring( 0, init.IndexOf( ").", StringComparison.Ordinal ) + 2 );
-		Assert.Equal( new[] { init, plugin + "checkBillingSupported()", plugin + "purchaseProduct(\"sku\")" }, AndroidJavaObject.calls );
+		Assert.Equal( new[] { plugin + init, plugin + "checkBillingSupported()", plugin + "purchaseProduct(\"sku\")" }, AndroidJavaObject.calls );
 	}
 
 
