@@ -36,7 +36,7 @@ public class InMobiAndroidManager : Prime31.AbstractManager
 	{
 		// With no subscribers the callback is dropped and the JSON is never parsed.
 		if( onActionFailedEvent != null )
-			onActionFailedEvent( (Dictionary<string,object>)json.dictionaryFromJson() );
+			onActionFailedEvent( json.dictionaryFromJson() );
 	}
 
 
@@ -53,7 +53,7 @@ public class InMobiAndroidManager : Prime31.AbstractManager
 	public void onCustomActionLoaded( string json )
 	{
 		if( onCustomActionLoadedEvent != null )
-			onCustomActionLoadedEvent( (Dictionary<string,object>)json.dictionaryFromJson() );
+			onCustomActionLoadedEvent( json.dictionaryFromJson() );
 	}
 
 
@@ -99,9 +99,9 @@ public class InMobiAndroidManager : Prime31.AbstractManager
 
 	public void bannerActionFailed( string json )
     {
-		// Parsed and cast the same way as onActionFailed.
+		// Parsed the same way as onActionFailed.
 		if( bannerActionFailedEvent != null )
-			bannerActionFailedEvent( (Dictionary<string,object>)json.dictionaryFromJson() );
+			bannerActionFailedEvent( json.dictionaryFromJson() );
     }
 
 
