@@ -152,15 +152,9 @@ public delegate void EZValueChangedDelegate( IUIObject obj );
 public delegate void EZInputDelegate( ref POINTER_INFO ptr );
 public delegate void EZKeyboardCommitDelegate( IKeyFocusable control );
 public delegate UnityEngine.Object LoadAssetDelegate( string path, System.Type type );
-/// <summary>
-/// The parameter is named guid, but by the delegate name the input is a path and the result a GUID.
-/// </summary>
-public delegate string GUIDFromPathDelegate(string guid);
+public delegate string GUIDFromPathDelegate(string path);
 public delegate string GetAssetPathDelegate(UnityEngine.Object asset);
-/// <summary>
-/// The parameter is named path, but by the delegate name the input is a GUID and the result a path.
-/// </summary>
-public delegate string PathFromGUIDDelegate(string path);
+public delegate string PathFromGUIDDelegate(string guid);
 public enum IMItemType
 {
     CONSUMABLE = 0,
