@@ -3,7 +3,7 @@ public class IABBindingFactory
 	public IABBindingFactory()
 	{
 	}
-	private static IABBindingBase iabBingding = null;
+	private static IABBindingBase iabBinding = null;
 	/// <summary>
 	/// The binding is built on first access from VersionControl.iapMarket, and later market changes
 	/// are ignored.
@@ -11,10 +11,10 @@ public class IABBindingFactory
 	public static IABBindingBase BindingClass
 	{
 		get{
-			if(iabBingding == null){
+			if(iabBinding == null){
 				InitIABBinding();
 			}
-			return iabBingding;
+			return iabBinding;
 		}
 	}
 	
@@ -22,23 +22,23 @@ public class IABBindingFactory
 	{
 		switch(VersionControl.iapMarket){
 			case IAPMarket.Hami:
-				iabBingding = new HamiappsBinding();
+				iabBinding = new HamiappsBinding();
 				break;
 			case IAPMarket.Amazon:
-				iabBingding = new AmazonIAP();
+				iabBinding = new AmazonIAP();
 				break;
 			case IAPMarket.MM:
 			case IAPMarket.EGames:
 			case IAPMarket.MMCT:	
 			case IAPMarket.CU:	
-				iabBingding = new MMBinding();
+				iabBinding = new MMBinding();
 				break;
 			
 			case IAPMarket.GooglePlay:	
 			case IAPMarket.Samsung:
 			// Any market not listed above falls back to GoogleIAB.
 			default:
-				iabBingding = new GoogleIAB();
+				iabBinding = new GoogleIAB();
 				break;
 		}
 	}

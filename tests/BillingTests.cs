@@ -12,7 +12,7 @@ public class BillingTests
 	static IABBindingBase buildFor( IAPMarket market )
 	{
 		VersionControl.iapMarket = market;
-		typeof( IABBindingFactory ).GetField( "iabBingding", BindingFlags.NonPublic | BindingFlags.Static ).SetValue( null, null );
+		typeof( IABBindingFactory ).GetField( "iabBinding", BindingFlags.NonPublic | BindingFlags.Static ).SetValue( null, null );
 		return IABBindingFactory.BindingClass;
 	}
 
